@@ -187,9 +187,16 @@ namespace rvc_v2_preloader
             processStartInfo.FileName = Path.Combine(folder, "runtime\\python.exe");
             processStartInfo.Arguments = $"infer-web.py --pycmd runtime\\python.exe --port 7897";
             Process p = new Process();
-            p.Exited += (s, ex) => Process_Exited_v2(s, ex);
+            p.EnableRaisingEvents = true;
+            p.Exited += (s, ex) => Process_Exited_v4(s, ex);
             p.StartInfo = processStartInfo;
             p.Start();
+        }
+        private void Process_Exited_v4(object sender, EventArgs e)
+        {
+            start_webui.Invoke((MethodInvoker)delegate {
+                start_webui.Enabled = true;
+            });
         }
     }
 }
