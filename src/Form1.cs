@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -33,7 +34,14 @@ namespace rvc_v2_preloader
             Process[] pname = Process.GetProcessesByName("Python");
             foreach (Process process in pname)
             {
-                process.Kill();
+                try
+                {
+                    process.Kill();
+                }
+                catch (InvalidOperationException)
+                {
+                    // It ended after it was listed.
+                }
             }
             MessageBox.Show("питухон процессы закрылись!");
         }
@@ -109,7 +117,16 @@ namespace rvc_v2_preloader
             p.EnableRaisingEvents = true;
             p.Exited += (s, ex) => Process_Exited(s, ex);
             p.StartInfo = processStartInfo;
-            p.Start();
+            try
+            {
+                p.Start();
+            }
+            catch (Win32Exception ex)
+            {
+                // Without runtime\python.exe nothing starts and Exited never comes.
+                MessageBox.Show($"Не удалось запустить {processStartInfo.FileName}: {ex.Message}");
+                rvc_start_easygui.Enabled = true;
+            }
         }
         private void Process_Exited(object sender, EventArgs e)
         {
@@ -130,7 +147,15 @@ namespace rvc_v2_preloader
             p.EnableRaisingEvents = true;
             p.Exited += (s, ex) => Process_Exited_v2(s, ex);
             p.StartInfo = processStartInfo;
-            p.Start();
+            try
+            {
+                p.Start();
+            }
+            catch (Win32Exception ex)
+            {
+                MessageBox.Show($"Не удалось запустить {processStartInfo.FileName}: {ex.Message}");
+                start_realtime_gui.Enabled = true;
+            }
         }
         private void Process_Exited_v2(object sender, EventArgs e)
         {
@@ -190,7 +215,15 @@ namespace rvc_v2_preloader
             p.EnableRaisingEvents = true;
             p.Exited += (s, ex) => Process_Exited_v4(s, ex);
             p.StartInfo = processStartInfo;
-            p.Start();
+            try
+            {
+                p.Start();
+            }
+            catch (Win32Exception ex)
+            {
+                MessageBox.Show($"Не удалось запустить {processStartInfo.FileName}: {ex.Message}");
+                start_webui.Enabled = true;
+            }
         }
         private void Process_Exited_v4(object sender, EventArgs e)
         {

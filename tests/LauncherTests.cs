@@ -109,6 +109,23 @@ public class LauncherTests
             finally { KillStarted(); }
     }
 
+    [Theory]
+    [InlineData("rvc_start_easygui")]
+    [InlineData("start_realtime_gui")]
+    [InlineData("start_webui")]
+    public void LaunchWithoutInterpreterGivesTheButtonBack(string name)
+    {
+        string folder = TempFolder("rvc");
+        File.WriteAllText(Path.Combine(folder, "EasierGUI.py"), "");
+        using (var form = Show(folder))
+        using (var timer = CloseMessageBoxes())
+        {
+            var button = Find<Button>(form, name);
+            button.PerformClick();
+            Assert.True(button.Enabled);
+        }
+    }
+
     [Fact]
     public void StateLabelTellsWhetherPythonRuns()
     {
