@@ -115,7 +115,7 @@ namespace rvc_v2_preloader
             // Without this, Exited is never raised and the button would stay disabled after the
             // process ends.
             p.EnableRaisingEvents = true;
-            p.Exited += (s, ex) => Process_Exited(s, ex);
+            p.Exited += rvc_start_easygui_Exited;
             p.StartInfo = processStartInfo;
             try
             {
@@ -128,7 +128,7 @@ namespace rvc_v2_preloader
                 rvc_start_easygui.Enabled = true;
             }
         }
-        private void Process_Exited(object sender, EventArgs e)
+        private void rvc_start_easygui_Exited(object sender, EventArgs e)
         {
             // Exited fires on a thread-pool thread, so the button is re-enabled through Invoke on
             // the UI thread.
@@ -145,7 +145,7 @@ namespace rvc_v2_preloader
             processStartInfo.Arguments = $"gui_v1.py";
             Process p = new Process();
             p.EnableRaisingEvents = true;
-            p.Exited += (s, ex) => Process_Exited_v2(s, ex);
+            p.Exited += start_realtime_gui_Exited;
             p.StartInfo = processStartInfo;
             try
             {
@@ -157,7 +157,7 @@ namespace rvc_v2_preloader
                 start_realtime_gui.Enabled = true;
             }
         }
-        private void Process_Exited_v2(object sender, EventArgs e)
+        private void start_realtime_gui_Exited(object sender, EventArgs e)
         {
             start_realtime_gui.Invoke((MethodInvoker)delegate {
                 start_realtime_gui.Enabled = true;
@@ -171,7 +171,7 @@ namespace rvc_v2_preloader
             processStartInfo.FileName = Path.Combine(folder, "python.exe");
             processStartInfo.Arguments = $"pip install tensorflow";
             Process p = new Process();
-            p.Exited += (s, ex) => Process_Exited_v3(s, ex);
+            p.Exited += start_tensorboard_Exited;
             p.StartInfo = processStartInfo;
             p.Start();
         }
@@ -179,7 +179,7 @@ namespace rvc_v2_preloader
         /// Re-enables the button, then starts EasierGUI with the same arguments as the EasyGUI
         /// button.
         /// </summary>
-        private void Process_Exited_v3(object sender, EventArgs e)
+        private void start_tensorboard_Exited(object sender, EventArgs e)
         {
             start_tensorboard.Invoke((MethodInvoker)delegate {
                 start_tensorboard.Enabled = true;
@@ -213,7 +213,7 @@ namespace rvc_v2_preloader
             processStartInfo.Arguments = $"infer-web.py --pycmd runtime\\python.exe --port 7897";
             Process p = new Process();
             p.EnableRaisingEvents = true;
-            p.Exited += (s, ex) => Process_Exited_v4(s, ex);
+            p.Exited += start_webui_Exited;
             p.StartInfo = processStartInfo;
             try
             {
@@ -225,7 +225,7 @@ namespace rvc_v2_preloader
                 start_webui.Enabled = true;
             }
         }
-        private void Process_Exited_v4(object sender, EventArgs e)
+        private void start_webui_Exited(object sender, EventArgs e)
         {
             start_webui.Invoke((MethodInvoker)delegate {
                 start_webui.Enabled = true;
