@@ -107,7 +107,7 @@ namespace rvc_v2_preloader
         private void rvc_start_easygui_Click(object sender, EventArgs e)
         {
             rvc_start_easygui.Enabled = false;
-            processStartInfo.WorkingDirectory = Path.Combine(folder);
+            processStartInfo.WorkingDirectory = folder;
             processStartInfo.FileName = Path.Combine(folder, "runtime\\python.exe");
             // The interpreter's full path is quoted because the folder may contain spaces.
             processStartInfo.Arguments = $"EasierGUI.py --pycmd \"{processStartInfo.FileName}\" --port 7897";
@@ -140,9 +140,9 @@ namespace rvc_v2_preloader
         private void start_realtime_gui_Click(object sender, EventArgs e)
         {
             start_realtime_gui.Enabled = false;
-            processStartInfo.WorkingDirectory = Path.Combine(folder);
+            processStartInfo.WorkingDirectory = folder;
             processStartInfo.FileName = Path.Combine(folder, "runtime\\python.exe");
-            processStartInfo.Arguments = $"gui_v1.py";
+            processStartInfo.Arguments = "gui_v1.py";
             Process p = new Process();
             p.EnableRaisingEvents = true;
             p.Exited += start_realtime_gui_Exited;
@@ -167,9 +167,9 @@ namespace rvc_v2_preloader
         private void start_tensorboard_Click(object sender, EventArgs e)
         {
             start_tensorboard.Enabled = false;
-            processStartInfo.WorkingDirectory = Path.Combine(folder);
+            processStartInfo.WorkingDirectory = folder;
             processStartInfo.FileName = Path.Combine(folder, "python.exe");
-            processStartInfo.Arguments = $"pip install tensorflow";
+            processStartInfo.Arguments = "pip install tensorflow";
             Process p = new Process();
             p.Exited += start_tensorboard_Exited;
             p.StartInfo = processStartInfo;
@@ -184,7 +184,7 @@ namespace rvc_v2_preloader
             start_tensorboard.Invoke((MethodInvoker)delegate {
                 start_tensorboard.Enabled = true;
             });
-            processStartInfo.WorkingDirectory = Path.Combine(folder);
+            processStartInfo.WorkingDirectory = folder;
             processStartInfo.FileName = Path.Combine(folder, "runtime\\python.exe");
             processStartInfo.Arguments = $"EasierGUI.py --pycmd \"{processStartInfo.FileName}\" --port 7897";
             Process p = new Process();
@@ -208,9 +208,9 @@ namespace rvc_v2_preloader
         private void start_webui_Click(object sender, EventArgs e)
         {
             start_webui.Enabled = false;
-            processStartInfo.WorkingDirectory = Path.Combine(folder);
+            processStartInfo.WorkingDirectory = folder;
             processStartInfo.FileName = Path.Combine(folder, "runtime\\python.exe");
-            processStartInfo.Arguments = $"infer-web.py --pycmd runtime\\python.exe --port 7897";
+            processStartInfo.Arguments = "infer-web.py --pycmd runtime\\python.exe --port 7897";
             Process p = new Process();
             p.EnableRaisingEvents = true;
             p.Exited += start_webui_Exited;
