@@ -31,8 +31,8 @@ namespace rvc_v2_preloader
         /// </summary>
         private void close_allPython_Click(object sender, EventArgs e)
         {
-            Process[] pname = Process.GetProcessesByName("Python");
-            foreach (Process process in pname)
+            Process[] pythonProcesses = Process.GetProcessesByName("Python");
+            foreach (Process process in pythonProcesses)
             {
                 try
                 {
@@ -88,8 +88,7 @@ namespace rvc_v2_preloader
                 return;
             }
             // Any Cyrillic letter anywhere in the path rejects the folder.
-            string re = @"\p{IsCyrillic}";
-            if (Regex.Matches(folder, re).Count > 0) {
+            if (Regex.Matches(folder, @"\p{IsCyrillic}").Count > 0) {
                 MessageBox.Show("ты долбаеб, путь содержит русские буквы, а это недопустимо!!!11");
                 main_buttons.Enabled = false;
                 return;
@@ -198,8 +197,8 @@ namespace rvc_v2_preloader
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            Process[] pname = Process.GetProcessesByName("python");
-            if (pname.Length == 0)
+            Process[] pythonProcesses = Process.GetProcessesByName("python");
+            if (pythonProcesses.Length == 0)
                 python_state_label.Text = "питухон не запущен!";
             else
                 python_state_label.Text = "питухон запущен!";
